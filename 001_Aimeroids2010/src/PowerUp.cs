@@ -433,7 +433,7 @@ namespace Aimeroids2010
 
                 case PowerUpType.FastShot:
                     glowRingColor = new Color(50, 255, 50, 255);
-                    glowRingBloomColor = new Color(150, 255, 150, opacityAlphaByte);
+                    glowRingBloomColor = new Color(150, 255, 150, (int)opacityAlphaByte);
                     glowRingCenterColor = new Color(50, 255, 50, 100);
 
 
@@ -443,7 +443,7 @@ namespace Aimeroids2010
 
 
                     glowRingColor = new Color(70, 150, 255, 255);
-                    glowRingBloomColor = new Color(180, 220, 255, opacityAlphaByte);
+                    glowRingBloomColor = new Color(180, 220, 255, (int)opacityAlphaByte);
                     glowRingCenterColor = new Color(70, 150, 255, 100);
 
                     powerupCenter.SpriteTexture = Data.powerupGunDoubleTexture; 
@@ -453,7 +453,7 @@ namespace Aimeroids2010
 
 
                     glowRingColor = new Color(255, 0, 0, 255);
-                    glowRingBloomColor = new Color(255, 150, 150, opacityAlphaByte);
+                    glowRingBloomColor = new Color(255, 150, 150, (int)opacityAlphaByte);
                     glowRingCenterColor = new Color(255, 0, 0, 100);
 
                     powerupCenter.SpriteTexture = Data.powerupExtraLifeTexture; 

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using Microsoft.Xna.Framework;
+
+namespace Aimeroids2010.Tests
+{
+	/// <summary>
+	/// Runs one real game on a thread of its own (its GL context lives there) and steps it a frame
+	/// at a time as the game's own loop does: SDL's events are read, then Tick runs Update and Draw.
+	/// Keys reach the window through xdotool, as a player's would.
+	/// </summary>
+	public sealed class GameHost<T> : IDisposable where T : Game, new()
+	{
+		readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+		public T Game;
+
+		public GameHost()
+		{
+			new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true }.Start();
+			Do(() => { Game = new T(); Game.RunOneFrame(); });
+		}
+
+		public void Do(Action action)
+		{
+			Exception error = null;
+			using (ManualResetEventSlim done = new ManualResetEventSlim())
+			{
+				work.Add(() => { try { action(); } catch (Exception e) { error = e; } done.Set(); });
+				done.Wait();
+			}
+			if (error != null) throw new Exception("on the game thread", error);
+		}
+
+		public void Frames(int count)
+		{
+			Do(() =>
+			{
+				object platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Game);
+				MethodInfo readEvents = platform.GetType().GetMethod("SdlRunLoop", BindingFlags.NonPublic | BindingFlags.Instance);
+				for (int i = 0; i < count; i++)
+				{
+					readEvents.Invoke(platform, null);
+					Game.Tick();
+				}
+			});
+		}
+
+		public void KeyDown(string key) { Xdotool("keydown", key); }
+
+		public void KeyUp(string key) { Xdotool("keyup", key); }
+
+		/// <summary>A press held for a few frames, then released.</summary>
+		public void Press(string key)
+		{
+			KeyDown(key);
+			Frames(3);
+			KeyUp(key);
+			Frames(3);
+		}
+
+		static void Xdotool(string action, string key)
+		{
+			using (Process process = Process.Start("xdotool", action + " " + key))
+				process.WaitForExit();
+			Thread.Sleep(30);
+		}
+
+		public void Dispose()
+		{
+			work.CompleteAdding();
+		}
+	}
+}
