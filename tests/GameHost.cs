@@ -12,7 +12,7 @@ namespace Aimeroids2010.Tests
 	/// at a time as the game's own loop does: SDL's events are read, then Tick runs Update and Draw.
 	/// Keys reach the window through xdotool, as a player's would.
 	/// </summary>
-	public sealed class GameHost<T> : IDisposable where T : Game, new()
+	public class GameHost<T> : IDisposable where T : Game, new()
 	{
 		readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
 		public T Game;
@@ -20,8 +20,14 @@ namespace Aimeroids2010.Tests
 		public GameHost()
 		{
 			new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true }.Start();
-			Do(() => { Game = new T(); Game.RunOneFrame(); });
+			Do(() => { Starting(); Game = new T(); Started(); Game.RunOneFrame(); });
 		}
+
+		/// <summary>Runs on the game's thread before the game is made.</summary>
+		protected virtual void Starting() { }
+
+		/// <summary>Runs on the game's thread once the game is made (SDL is up), before its first frame.</summary>
+		protected virtual void Started() { }
 
 		public void Do(Action action)
 		{

@@ -55,18 +55,18 @@ namespace Aimeroids2010
         /// The path index is stored through the property so an out-of-range value is clamped before
         /// the first segment is loaded.
         /// </summary>
-        public Alien(double SpawnDelay, int PathToSelect) : base()
+        public Alien(double time, int level) : base()
         {
             sprite = new Sprite(Data.alien01, 8, 4, 30, 32, Color.White, Vector2.Zero, 1f, 0f, Vector2.Zero, true);
             sprite.IsVisible = false;
-            spawnDelay = SpawnDelay;
+            spawnDelay = time;
             currentPosition = Vector2.Zero;
-            this.PathToSelect = PathToSelect;
+            this.PathToSelect = level;
             positionArrayCounter = 0;
             // This passes the raw argument, not the clamped property, so with an out-of-range
             // value the switch matches no case and the first segment's points stay at their
             // default of zero.
-            ResetAlienSplinePath(PathToSelect);
+            ResetAlienSplinePath(level);
             // Setting moveAmount to zero discards the one-step head start that
             // ResetAlienSplinePath just gave it.
             moveAmount = 0f;

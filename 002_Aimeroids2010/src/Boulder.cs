@@ -234,9 +234,9 @@ namespace Aimeroids2010
             base.Update(gameTime);
         }
 
-        public static void AddBoulders(double delay, int amountOfBoulders, BoulderType boulderType) //adds boulders to the game's list
+        public static void AddBoulders(double delay, int howMany, BoulderType boulderType) //adds boulders to the game's list
         {
-            for (int i = 0; i < amountOfBoulders; i++)
+            for (int i = 0; i < howMany; i++)
             {
                 // Next(1, 5) picks an edge from 1 to 4: top, left, bottom or right, each 84 pixels
                 // off screen.

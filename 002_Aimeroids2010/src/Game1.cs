@@ -954,7 +954,7 @@ namespace Aimeroids2010
             // clear the backbuffer
             graphics.GraphicsDevice.Clear(Color.Wheat);
 
-            spriteBatch.Begin();
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             // handle the specific game state
             switch (gameState)

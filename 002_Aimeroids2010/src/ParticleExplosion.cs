@@ -135,7 +135,7 @@ namespace Aimeroids2010
             // only need to be valid.
             minAcceleration = 0;
             maxAcceleration = 0;
-            spriteBlendMode = SpriteBlendMode.Additive;
+            spriteBlendMode = BlendState.Additive;
 
             // we need to draw particles after the background is drawn, so we'll use
             // the constant defined in ParticleSystemBase. we want our particles to

@@ -38,7 +38,7 @@ namespace Aimeroids2010
         protected float colorR;
         protected float colorG;
         protected float colorB;
-        protected SpriteBlendMode spriteBlendMode;
+        protected BlendState spriteBlendMode;
 
         protected abstract void InitializeConstants();
 
@@ -145,7 +145,7 @@ namespace Aimeroids2010
 
         public override void Draw(GameTime gameTime)
         {
-            Game1.spriteBatch.Begin(spriteBlendMode);
+            Game1.spriteBatch.Begin(SpriteSortMode.Deferred, spriteBlendMode);
             foreach (Particle p in particles)
             {
                 if (!p.Active)

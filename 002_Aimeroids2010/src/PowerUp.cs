@@ -38,13 +38,13 @@ namespace Aimeroids2010
         /// All sprites start hidden at Data.powerUpStartScale and appear only once Data.levelTicks
         /// reaches SpawnDelay.
         /// </summary>
-        public PowerUp(double SpawnDelay, float Lifetime, Vector2 Position, PowerUpType type)
+        public PowerUp(double time, float lifeTime, Vector2 position, PowerUpType type)
         {
             PowerUpList.Add(this);
             powerUpType = type;
             //get values from variables
-            spawnDelay = SpawnDelay;
-            lifeTime = Lifetime;
+            spawnDelay = time;
+            this.lifeTime = lifeTime;
 
             //all the same for all the powerups, and added to all by default
             glowRingColor = GetGlowRingColor(powerUpType);
@@ -52,16 +52,16 @@ namespace Aimeroids2010
             // glowRingBloom's alpha is replaced every update by the pulse, so only its RGB from
             // GetRingProperties persists.
             glowRingLitArea = new Sprite(Data.powerupTextureLitArea, 1, 1, 1, 1, glowRingColor,
-            Position, Data.powerUpStartScale, 0, Vector2.Zero, true);
+            position, Data.powerUpStartScale, 0, Vector2.Zero, true);
 
             glowRingBloom = new Sprite(Data.powerupTextureRingBloom, 1, 1, 1, 1, glowRingBloomColor,
-            Position, Data.powerUpStartScale, 0, Vector2.Zero, true);
+            position, Data.powerUpStartScale, 0, Vector2.Zero, true);
 
             sprite = new Sprite(Data.powerupTextureMain, 1, 1, 1, 1, Color.White,
-            Position, Data.powerUpStartScale, 0, Vector2.Zero, true);
+            position, Data.powerUpStartScale, 0, Vector2.Zero, true);
             
             powerupCenter = new Sprite(Data.powerupConcussionTexture, 8, 4, 30, 32, Color.White,
-            Position, Data.powerUpStartScale, 0, Vector2.Zero, true);
+            position, Data.powerUpStartScale, 0, Vector2.Zero, true);
 
             glowRingLitArea.IsVisible = false;
             sprite.IsVisible = false;
@@ -310,7 +310,7 @@ namespace Aimeroids2010
         private void GetRingColor(GameTime gameTime)
         {
             //while active, bloom color pulses
-            opacityRadians = MathHelper.ToRadians(Game1.totalGameTicks * 150);
+            opacityRadians = MathHelper.ToRadians((float)(Game1.totalGameTicks * 150));
             opacityAlpha = (float)Math.Sin(opacityRadians);
             // Maps sin from -1..1 onto 0..255. For example, sin 0 gives 127, sin 1 gives 255, and
             // sin -1 gives 0.
@@ -438,7 +438,7 @@ namespace Aimeroids2010
                     
                     glowRingColor = Data.powerupPurple;
                     
-                    glowRingBloomColor = new Color(Data.powerupPurple.R, Data.powerupPurple.G, Data.powerupPurple.B, opacityAlphaByte);
+                    glowRingBloomColor = new Color(Data.powerupPurple.R, Data.powerupPurple.G, Data.powerupPurple.B, (int)opacityAlphaByte);
                     
                     glowRingCenterColor = Data.powerupPurple;
 
@@ -453,7 +453,7 @@ namespace Aimeroids2010
                     
                     glowRingColor = Data.powerupRed;
                     
-                    glowRingBloomColor = new Color(Data.powerupRed.R, Data.powerupRed.G, Data.powerupRed.B, opacityAlphaByte);
+                    glowRingBloomColor = new Color(Data.powerupRed.R, Data.powerupRed.G, Data.powerupRed.B, (int)opacityAlphaByte);
                     
                     glowRingCenterColor = Data.powerupRed;
 
@@ -466,7 +466,7 @@ namespace Aimeroids2010
                     
                     glowRingColor = Data.powerupGold;
                     
-                    glowRingBloomColor = new Color(Data.powerupGold.R, Data.powerupGold.G, Data.powerupGold.B, opacityAlphaByte);
+                    glowRingBloomColor = new Color(Data.powerupGold.R, Data.powerupGold.G, Data.powerupGold.B, (int)opacityAlphaByte);
                     
                     glowRingCenterColor = Data.powerupGold;
 
@@ -484,7 +484,7 @@ namespace Aimeroids2010
                     glowRingColor = new Color(255, 150, 150);
 
                     
-                    glowRingBloomColor = new Color(255, 150, 150, opacityAlphaByte);
+                    glowRingBloomColor = new Color(255, 150, 150, (int)opacityAlphaByte);
                     
                     // The center colour is half-transparent (alpha 100) for extra life and shield
                     // only.
@@ -499,7 +499,7 @@ namespace Aimeroids2010
                     glowRingColor = Data.powerupBlue;
 
                     
-                    glowRingBloomColor = new Color(100, 155, 255, opacityAlphaByte);
+                    glowRingBloomColor = new Color(100, 155, 255, (int)opacityAlphaByte);
                     
                     glowRingCenterColor = new Color(100, 155, 255, 100);
 

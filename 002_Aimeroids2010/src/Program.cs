@@ -10,6 +10,7 @@ namespace Aimeroids2010
             // Disposing the game when Run returns releases its graphics and content resources.
             using (Game1 game = new Game1())
             {
+                if (System.Environment.GetEnvironmentVariable("AIMEROIDS_VIRTUAL_PAD") == "1") VirtualGamePad.Attach();
                 game.Run();
             }
         }

@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace Aimeroids2010.Tests
+{
+	/// <summary>
+	/// Part 002 as its README start runs it: a virtual pad attached in slot One and the save folder
+	/// in a fresh temporary XDG_DATA_HOME.
+	/// </summary>
+	public class Part002Host : GameHost<Game1>
+	{
+		public string SaveFolder;
+
+		protected override void Starting()
+		{
+			string data = Path.Combine(Path.GetTempPath(), "aimeroids-tests-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+			SaveFolder = Path.Combine(data, "Aimeroids2010", "aimeroidsSave");
+		}
+
+		protected override void Started()
+		{
+			VirtualGamePad.Attach();
+		}
+	}
+
+	/// <summary>One game for the whole part: its state lives in statics.</summary>
+	[CollectionDefinition("game")]
+	public class GameCollection : ICollectionFixture<Part002Host> { }
+
+	[Collection("game")]
+	public class StartTests
+	{
+		readonly Part002Host host;
+
+		public StartTests(Part002Host host) { this.host = host; }
+
+		[Fact]
+		public void StartsOnModeSelectWithStorageHighScoresAndMusic()
+		{
+			host.Frames(5);
+			Assert.Equal(GameState.StartSelectController, Game1.gameState);
+			Assert.Equal(2048, Data.boulderTexture.Width);
+			Assert.True(StorageDeviceManager.Device.IsConnected);
+			string save = File.ReadAllText(Path.Combine(host.SaveFolder, "save01.xml"));
+			Assert.Contains("StarPilot", save);
+			Assert.Equal("StarPilot", Game1.scoreData.PlayerName[0]);
+			Assert.Equal("aimeroidsSong01", Sound.currentCue.Name);
+			Assert.True(Sound.currentCue.IsPlaying);
+			Assert.True(GamePad.GetState(Microsoft.Xna.Framework.PlayerIndex.One).IsConnected);
+		}
+	}
+}
