@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Microsoft.Xna.Framework;
 
@@ -20,7 +21,9 @@ namespace Aimeroids2010.Tests
 		public GameHost()
 		{
 			new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true }.Start();
-			Do(() => { Starting(); Game = new T(); Started(); Game.RunOneFrame(); });
+			// The game's own loop shows the window before its first frame; keys go to a shown window.
+			Do(() => { Starting(); Game = new T(); Started(); Game.RunOneFrame(); Sdl.SDL_ShowWindow(Game.Window.Handle); });
+			Frames(2);
 		}
 
 		/// <summary>Runs on the game's thread before the game is made.</summary>
@@ -44,7 +47,7 @@ namespace Aimeroids2010.Tests
 		{
 			Do(() =>
 			{
-				object platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Game);
+				object platform = Platform();
 				MethodInfo readEvents = platform.GetType().GetMethod("SdlRunLoop", BindingFlags.NonPublic | BindingFlags.Instance);
 				for (int i = 0; i < count; i++)
 				{
@@ -52,6 +55,32 @@ namespace Aimeroids2010.Tests
 					Game.Tick();
 				}
 			});
+		}
+
+		/// <summary>Steps frames until this much real time has passed (the game times itself in seconds).</summary>
+		public void FramesFor(double seconds)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (clock.Elapsed.TotalSeconds < seconds) Frames(1);
+		}
+
+		/// <summary>Whether the game asked to quit since the last call: its platform counts the requests.</summary>
+		public bool ExitRequested()
+		{
+			bool requested = false;
+			Do(() =>
+			{
+				object platform = Platform();
+				FieldInfo exiting = platform.GetType().GetField("_isExiting", BindingFlags.NonPublic | BindingFlags.Instance);
+				requested = (int)exiting.GetValue(platform) > 0;
+				exiting.SetValue(platform, 0);
+			});
+			return requested;
+		}
+
+		object Platform()
+		{
+			return typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Game);
 		}
 
 		public void KeyDown(string key) { Xdotool("keydown", key); }
@@ -78,5 +107,11 @@ namespace Aimeroids2010.Tests
 		{
 			work.CompleteAdding();
 		}
+	}
+
+	static class Sdl
+	{
+		[DllImport("libSDL2-2.0.so.0")]
+		public static extern void SDL_ShowWindow(IntPtr window);
 	}
 }

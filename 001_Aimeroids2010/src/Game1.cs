@@ -288,7 +288,7 @@ namespace Aimeroids2010
 						gameState = GameState.Victory;
 					// Checked after the level test, so losing the last life in the same frame that
 					// clears a level still ends the game.
-					if (Data.playerLives <= 0) gameState = GameState.GameOver;
+					if (Data.player.Lives <= 0) gameState = GameState.GameOver;
 
 					Sound.CheckSound();
 

@@ -143,7 +143,7 @@ namespace Aimeroids2010
         void MovePlayer()
         {
             KeyboardState keyState = Keyboard.GetState();
-            GamePadState padState = GamePad.GetState(PlayerIndex.One);
+            GamePadState padState = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One));
             float theSpeed;
             if (!IsDead)
             {
@@ -255,7 +255,7 @@ namespace Aimeroids2010
         public void CheckFire()
         {
             KeyboardState keyState = Keyboard.GetState();
-            GamePadState padState = GamePad.GetState(PlayerIndex.One);
+            GamePadState padState = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One));
 
             if (canFire)
             {

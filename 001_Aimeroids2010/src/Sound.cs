@@ -50,7 +50,7 @@ namespace Aimeroids2010
             if (keyNow.IsKeyDown(Keys.M) && lastKey.IsKeyUp(Keys.M))
             {
                 // Pause and resume only act on a cue that is playing.
-                if (currentCue.IsPlaying)
+                if (currentCue.IsPlaying || currentCue.IsPaused)
                 {
                     if (currentCue.IsPaused)
                     {

@@ -220,6 +220,7 @@ namespace Aimeroids2010
         {
             // Pausing for Xbox system events
             CheckPauseGuide();
+            CheckDisconnectedController();
             Sound.CheckSound();
 
             // Load my game score data here. I do it in the update, and not in load content,
@@ -656,7 +657,7 @@ namespace Aimeroids2010
                         {
                             gameState = GameState.Victory;
                         }
-                        if (Data.playerLives <= 0)
+                        if (Data.player.Lives <= 0)
                         {
                             gameState = GameState.GameOver;
                         }

@@ -38,7 +38,7 @@ namespace Aimeroids2010
             if (InputManager.IsKeyPressed(Game1.controllingPlayer, Keys.M, out Game1.activePlayer) ||
                 InputManager.IsButtonPressedRightShoulder(Game1.controllingPlayer, out Game1.activePlayer))
             {
-                if (currentCue.IsPlaying)
+                if (currentCue.IsPlaying || currentCue.IsPaused)
                 {
                     if (currentCue.IsPaused)
                     {
