@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -12,6 +13,8 @@ namespace Aimeroids2010.Tests
 	public class Part002Host : GameHost<Game1>
 	{
 		public string SaveFolder;
+		public int PadIndex;
+		IntPtr pad;
 
 		protected override void Starting()
 		{
@@ -22,8 +25,24 @@ namespace Aimeroids2010.Tests
 
 		protected override void Started()
 		{
-			VirtualGamePad.Attach();
+			PadIndex = VirtualGamePad.Attach();
+			pad = SDL_JoystickOpen(PadIndex);
 		}
+
+		/// <summary>Presses a button of the virtual pad (SDL's game controller numbering: A 0, B 1, X 2, Y 3).</summary>
+		public void PressPadButton(int button)
+		{
+			Do(() => SDL_JoystickSetVirtualButton(pad, button, 1));
+			Frames(3);
+			Do(() => SDL_JoystickSetVirtualButton(pad, button, 0));
+			Frames(3);
+		}
+
+		[DllImport("libSDL2-2.0.so.0")]
+		static extern IntPtr SDL_JoystickOpen(int index);
+
+		[DllImport("libSDL2-2.0.so.0")]
+		static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
 	}
 
 	/// <summary>One game for the whole part: its state lives in statics.</summary>
