@@ -29,6 +29,19 @@ namespace Aimeroids2010.Tests
 			pad = SDL_JoystickOpen(PadIndex);
 		}
 
+		/// <summary>Pulls the virtual pad out, as a player unplugging the controller.</summary>
+		public void UnplugPad()
+		{
+			Do(() => { SDL_JoystickClose(pad); SDL_JoystickDetachVirtual(PadIndex); });
+			Frames(3);
+		}
+
+		public void PlugPadIn()
+		{
+			Do(Started);
+			Frames(3);
+		}
+
 		/// <summary>Presses a button of the virtual pad (SDL's game controller numbering: A 0, B 1, X 2, Y 3).</summary>
 		public void PressPadButton(int button)
 		{
@@ -40,6 +53,12 @@ namespace Aimeroids2010.Tests
 
 		[DllImport("libSDL2-2.0.so.0")]
 		static extern IntPtr SDL_JoystickOpen(int index);
+
+		[DllImport("libSDL2-2.0.so.0")]
+		static extern void SDL_JoystickClose(IntPtr joystick);
+
+		[DllImport("libSDL2-2.0.so.0")]
+		static extern int SDL_JoystickDetachVirtual(int index);
 
 		[DllImport("libSDL2-2.0.so.0")]
 		static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
