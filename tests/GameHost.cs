@@ -64,6 +64,18 @@ namespace Aimeroids2010.Tests
 			while (clock.Elapsed.TotalSeconds < seconds) Frames(1);
 		}
 
+		/// <summary>Steps frames until the condition holds or this much real time has passed; says whether it held.</summary>
+		public bool FramesUntil(Func<bool> condition, double seconds)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (clock.Elapsed.TotalSeconds < seconds)
+			{
+				Frames(1);
+				if (condition()) return true;
+			}
+			return false;
+		}
+
 		/// <summary>Whether the game asked to quit since the last call: its platform counts the requests.</summary>
 		public bool ExitRequested()
 		{

@@ -122,13 +122,7 @@ namespace Aimeroids2010.Tests
 			StartGame(Difficulty.Hard);
 			double interval = Data.alienBulletReductionInterval;
 			host.Do(() => { Data.alienBulletReductionInterval = 0.01; new Alien(0d, 1); });
-			bool fired = false;
-			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-			while (!fired && clock.Elapsed.TotalSeconds < 3)
-			{
-				host.Frames(1);
-				fired = Actor.ActorList.Any(actor => actor is AlienBullet);
-			}
+			bool fired = host.FramesUntil(() => Actor.ActorList.Any(actor => actor is AlienBullet), 3);
 			host.Do(() => Data.alienBulletReductionInterval = interval);
 			Assert.True(fired);
 		}

@@ -125,13 +125,7 @@ namespace Aimeroids2010.Tests
 			StartGame(Difficulty.Hard, false);
 			double interval = Data.alienBulletReductionInterval;
 			host.Do(() => { Data.alienBulletReductionInterval = 0.01; new Alien(time: 0.0, level: 1); });
-			bool fired = false;
-			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-			while (!fired && clock.Elapsed.TotalSeconds < 3)
-			{
-				host.Frames(1);
-				fired = Actor.ActorList.Any(actor => actor is AlienBullet);
-			}
+			bool fired = host.FramesUntil(() => Actor.ActorList.Any(actor => actor is AlienBullet), 3);
 			host.Do(() => Data.alienBulletReductionInterval = interval);
 			Assert.True(fired);
 		}
