@@ -153,6 +153,9 @@ namespace Aimeroids2010.Tests
 		public void MPausesAndResumesTheMusicAndQTogglesTheSafeArea()
 		{
 			OnTitle(ScreenSelection.PlayMedium);
+			// A track that ends by itself starts again; start it fresh so it plays through the presses.
+			host.Do(() => Sound.currentCue.Stop(Microsoft.Xna.Framework.Audio.AudioStopOptions.Immediate));
+			host.Frames(1);
 			host.Press("m");
 			Assert.True(Sound.currentCue.IsPaused);
 			host.Press("m");
