@@ -135,7 +135,7 @@ namespace Aimeroids2010
 								Player.PlayerExplosion(actor.sprite.position);
 								actor.IsHit = true;
 							}
-							if (actor is PlayerBullet)
+							if (actor is PlayerBullet && !IsDead)
 							{
 								// Two overlaid explosions with different colours, scales and
 								// speeds make a layered blast; the field keeps only the second.

@@ -74,7 +74,7 @@ namespace Aimeroids2010
 
             // Loads the first curve before the first Update, so MoveAlien never evaluates an
             // all-zero set of control points.
-            ResetAlienSplinePath(PathToSelect);
+            ResetAlienSplinePath(this.PathToSelect);
 
 
             moveAmount = 0f;
@@ -91,8 +91,8 @@ namespace Aimeroids2010
         }
 
         /// <summary>
-        /// Before the spawn delay is reached the alien stays invisible and neither moves nor counts
-        /// down its fire interval.
+        /// Before the spawn delay is reached the alien stays invisible and neither moves, collides
+        /// nor counts down its fire interval.
         /// </summary>
         public override void Update(GameTime gameTime)
         {
@@ -114,9 +114,9 @@ namespace Aimeroids2010
 
 
                 MoveAlien();
-            }
 
-            base.Update(gameTime);
+                base.Update(gameTime);
+            }
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace Aimeroids2010
             {
                 // Next upper bounds are exclusive, so the odds of a shot are 1 in 15 on Easy, 1 in
                 // 8 on Medium and 1 in 4 on Hard.
-                fireRandom = new Random();
+                fireRandom = alienRandom;
 
 
                 if (Game1.difficulty == Difficulty.Easy)

@@ -78,13 +78,13 @@ namespace Aimeroids2010
             if (rotationDirection == 1)
             {
                 sprite.rotation += rotationPerFrame;
-                // These wrap limits of 0 and 360 are applied to a rotation held in radians.
-                if (sprite.rotation > 360) sprite.rotation = 0;
+                // The rotation is held in radians, so it wraps by a full turn of 2 pi.
+                if (sprite.rotation > MathHelper.TwoPi) sprite.rotation -= MathHelper.TwoPi;
             }
             else
             {
                 sprite.rotation -= rotationPerFrame;
-                if(sprite.rotation < 0) sprite.rotation = 360;
+                if(sprite.rotation < 0) sprite.rotation += MathHelper.TwoPi;
             }
 
             // Wrapping uses the unscaled sprite origin, so boulders at every scale move off screen
@@ -213,7 +213,7 @@ namespace Aimeroids2010
             if (side == 1) temp = new Vector2(random.Next(-64, Data.ScreenWidth + 64), 0);
             if (side == 2) temp = new Vector2(0, random.Next(-64, Data.ScreenHeight + 64));
             if (side == 3) temp = new Vector2(random.Next(-64, Data.ScreenWidth + 64), Data.ScreenHeight + 64);
-            if (side == 4) temp = new Vector2(Data.ScreenWidth - 64, random.Next(-64, Data.ScreenHeight + 64));
+            if (side == 4) temp = new Vector2(Data.ScreenWidth + 64, random.Next(-64, Data.ScreenHeight + 64));
 
             return temp;
         }

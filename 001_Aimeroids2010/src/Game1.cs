@@ -305,7 +305,8 @@ namespace Aimeroids2010
 					Sprite.UpdateAllSprites(gameTime);
 
 					//check for E key press
-					if (keyboard.IsKeyDown(Keys.E) || gamePadState.IsButtonDown(Buttons.A))
+					if (keyboard.IsKeyDown(Keys.E) && lastKeyboardState.IsKeyUp(Keys.E) ||
+						gamePadState.IsButtonDown(Buttons.A) && lastGamePadState.IsButtonUp(Buttons.A))
 					{
 						difficulty = Difficulty.Easy;
 						// Restart goes straight to Playing, not LevelChange, so ResetGame must
@@ -316,7 +317,8 @@ namespace Aimeroids2010
 					}
 
 					//check for A key press
-					else if (keyboard.IsKeyDown(Keys.A) || gamePadState.IsButtonDown(Buttons.X))
+					else if (keyboard.IsKeyDown(Keys.A) && lastKeyboardState.IsKeyUp(Keys.A) ||
+						gamePadState.IsButtonDown(Buttons.X) && lastGamePadState.IsButtonUp(Buttons.X))
 					{
 						difficulty = Difficulty.Medium;
 						Data.ResetGame();
@@ -324,7 +326,8 @@ namespace Aimeroids2010
 					}
 
 					//check for H key press
-					else if (keyboard.IsKeyDown(Keys.H) || gamePadState.IsButtonDown(Buttons.Y))
+					else if (keyboard.IsKeyDown(Keys.H) && lastKeyboardState.IsKeyUp(Keys.H) ||
+						gamePadState.IsButtonDown(Buttons.Y) && lastGamePadState.IsButtonUp(Buttons.Y))
 					{
 						difficulty = Difficulty.Hard;
 						Data.ResetGame();
@@ -332,7 +335,8 @@ namespace Aimeroids2010
 					}
 
 					//check for N key press
-					else if (keyboard.IsKeyDown(Keys.N) || gamePadState.IsButtonDown(Buttons.B))
+					else if (keyboard.IsKeyDown(Keys.N) && lastKeyboardState.IsKeyUp(Keys.N) ||
+						gamePadState.IsButtonDown(Buttons.B) && lastGamePadState.IsButtonUp(Buttons.B))
 					{
 						Exit();
 					}

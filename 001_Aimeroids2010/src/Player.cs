@@ -161,13 +161,14 @@ namespace Aimeroids2010
                 // Friction is a fixed amount subtracted along the direction of motion rather than
                 // a percentage, so a ship left alone slows down in a straight line.
                 theSpeed = (float)Math.Sqrt(sprite.speed.X * sprite.speed.X + sprite.speed.Y * sprite.speed.Y);
-                // This guard keeps the division by a zero length from producing NaN components
-                // when the ship is standing still.
-                if (theSpeed > 0)
+                // A ship slower than one friction step stops, so the step never reverses it and
+                // a standing ship is never divided by its zero length.
+                if (theSpeed > playerFriction)
                 {
                     sprite.speed.X -= sprite.speed.X / theSpeed * playerFriction;
                     sprite.speed.Y -= sprite.speed.Y / theSpeed * playerFriction;
                 }
+                else sprite.speed = Vector2.Zero;
 
                 // The cap is checked against the speed measured before friction, and the
                 // correction scales the vector back by the excess. For example, at speed 10 with a
@@ -200,10 +201,8 @@ namespace Aimeroids2010
                     playerTurnSpeed = -playerTurnMax;
                 }
                 sprite.rotation += playerTurnSpeed;
-                // The angle is stored in radians, but the upper bound is tested against 360, so
-                // the wrap down by 2π only happens after the angle grows past 360 radians. The
-                // lower check does wrap at zero.
-                if (sprite.rotation > 360)
+                // The angle is stored in radians, so it wraps by 2π at both ends.
+                if (sprite.rotation > MathHelper.ToRadians(360))
                 {
                     sprite.rotation -= MathHelper.ToRadians(360);
                 }

@@ -11,10 +11,11 @@ namespace Aimeroids2010
             :base(startPosition)
         {
             // Modifying the starting position
-            bulletStartOffset.X += (float)Math.Cos(Data.player.Sprite.Rotation) * bulletOffset;
-            bulletStartOffset.Y += (float)Math.Sin(Data.player.Sprite.Rotation) * bulletOffset;
+            bulletStartOffset.X += (float)Math.Cos(rotation) * bulletOffset;
+            bulletStartOffset.Y += (float)Math.Sin(rotation) * bulletOffset;
 
             sprite.position += bulletStartOffset;
+            sprite.speed = speed;
             sprite.speed.X += bulletStartOffset.X * Data.bulletSpeed;
             sprite.speed.Y += bulletStartOffset.Y * Data.bulletSpeed;
         }

@@ -169,9 +169,12 @@ namespace Aimeroids2010
                     Data.player.HasFastShot = true;
 
                     // The shot rate and bullet speed go into shared Data fields, so the effect
-                    // outlasts the pickup.
-                    Data.bulletIntervalVariable = Data.bulletIntervalMedium;
-                    Data.bulletSpeed = Data.bulletSpeedMedium;
+                    // outlasts the pickup. An extra fast gun already held is kept.
+                    if (!Data.player.HasExtraFastShot)
+                    {
+                        Data.bulletIntervalVariable = Data.bulletIntervalMedium;
+                        Data.bulletSpeed = Data.bulletSpeedMedium;
+                    }
 
                     break;
                 case PowerUpType.ExtraFastShot:

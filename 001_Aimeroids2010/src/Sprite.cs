@@ -168,6 +168,8 @@ namespace Aimeroids2010
             this.frameCount = frameCount;
             this.frameInterval = 1 / frameRate;
             origin = new Vector2(this.tileWidth / 2f, this.tileHeight / 2f);
+            this.tint = Color.White;
+            this.scale = 1f;
             this.position = position;
             this.rotation = rotation;
             this.speed = speed;

@@ -138,7 +138,7 @@ namespace Aimeroids2010
                             otherActor.IsDead = true;
                         }
                         if (this is Alien && otherActor is Player && !otherActor.IsInvulnerable) otherActor.IsHit = true;
-                        if (this is Alien && otherActor is PlayerBullet)
+                        if (this is Alien && otherActor is PlayerBullet && !isDead)
                         {
                             // Two overlapping explosions are spawned; only the second one stays in
                             // Data.largeExplosionSprite.

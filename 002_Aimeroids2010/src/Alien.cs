@@ -63,10 +63,7 @@ namespace Aimeroids2010
             currentPosition = Vector2.Zero;
             this.PathToSelect = level;
             positionArrayCounter = 0;
-            // This passes the raw argument, not the clamped property, so with an out-of-range
-            // value the switch matches no case and the first segment's points stay at their
-            // default of zero.
-            ResetAlienSplinePath(level);
+            ResetAlienSplinePath(PathToSelect);
             // Setting moveAmount to zero discards the one-step head start that
             // ResetAlienSplinePath just gave it.
             moveAmount = 0f;
@@ -89,12 +86,12 @@ namespace Aimeroids2010
                     hasPlayedIntroSound = true;
                 }
                 // The fire timer only counts down once the alien has spawned, so hidden aliens
-                // never shoot.
+                // never shoot, and a hidden alien takes no part in collisions.
                 alienBulletInterval -= gameTime.ElapsedGameTime.TotalSeconds;
                 CheckAlienFire();
                 MoveAlien();
+                base.Update(gameTime);
             }
-            base.Update(gameTime);
         }
 
         /// <summary>
@@ -199,9 +196,9 @@ namespace Aimeroids2010
                 // This lets the alien fire unless the player is both invulnerable and dead.
                 if (!Data.player.IsInvulnerable || !Data.player.IsDead)
                 {
-                    // A new Random seeded from the clock every call can give the same roll to
-                    // several aliens that check in the same tick.
-                    randomGen = new Random();
+                    // All aliens share one generator, so aliens that check in the same tick
+                    // still get rolls of their own.
+                    randomGen = alienRandom;
                     if (Game1.difficulty == Difficulty.Easy)
                     {
                         numberGenerated = randomGen.Next(1, 16);

@@ -116,18 +116,18 @@ namespace Aimeroids2010
                 sprite.IsVisible = true;
             }
 
-            // Rotation wraps at 360 and 0 even though the values are in radians.
+            // Rotation is in radians, so it wraps by a full turn of 2 pi.
             if (rotationDirection == 1)
             {
                 sprite.rotation += rotationPerFrame;
-                if (sprite.rotation > 360)
-                    sprite.rotation = 0;
+                if (sprite.rotation > MathHelper.TwoPi)
+                    sprite.rotation -= MathHelper.TwoPi;
             }
             else
             {
                 sprite.rotation -= rotationPerFrame;
                 if (sprite.rotation < 0)
-                    sprite.rotation = 360;
+                    sprite.rotation += MathHelper.TwoPi;
             }
 
             // Rocks wrap once they are a full radius off one edge, reappearing just off the

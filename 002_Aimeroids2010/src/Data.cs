@@ -17,7 +17,7 @@ namespace Aimeroids2010
         public static int gameScore = 0;
         /// <summary>
         /// Each flag marks one score milestone in CheckLivesForRetroMode as already paid. They are
-        /// set only there.
+        /// set only there and cleared by ResetGame for a new game.
         /// </summary>
         public static bool gameScoreExtraLife01;
         public static bool gameScoreExtraLife02;
@@ -730,6 +730,8 @@ namespace Aimeroids2010
             // on the player object.
             playerLives = 3;
             gameScore = 0;
+            gameScoreExtraLife01 = gameScoreExtraLife02 = gameScoreExtraLife03 = gameScoreExtraLife04 = false;
+            gameScoreExtraLife05 = gameScoreExtraLife06 = gameScoreExtraLife07 = gameScoreExtraLife08 = false;
 
             //reset gun to default
             bulletSpeed = bulletSpeedSlow;

@@ -788,7 +788,7 @@ namespace Aimeroids2010
                 case GameState.CheckExit:
                     // quit the game
                     if (InputManager.IsButtonPressedA(controllingPlayer, out activePlayer) ||
-                        InputManager.IsKeyPressed(controllingPlayer, Keys.Escape, out activePlayer))
+                        InputManager.IsKeyPressed(controllingPlayer, Keys.Space, out activePlayer))
                     {
                         this.Exit();
                     }
@@ -796,7 +796,7 @@ namespace Aimeroids2010
                     {
                         // back to the title screen
                         if (InputManager.IsButtonPressedB(controllingPlayer, out activePlayer) ||
-                        InputManager.IsKeyPressed(controllingPlayer, Keys.Space, out activePlayer))
+                        InputManager.IsKeyPressed(controllingPlayer, Keys.Escape, out activePlayer))
                         {
                             gameState = GameState.Title;
                         }
@@ -1057,12 +1057,10 @@ namespace Aimeroids2010
                         spriteBatch.Draw(Data.HUD, new Rectangle(0, 0, Data.ScreenWidth, Data.ScreenHeight), Color.White);
                         spriteBatch.Draw(Data.powerupGunLogo, new Vector2(68, 553), new Color(255, 255, 255, 127));
                         spriteBatch.Draw(Data.powerupShieldLogo, new Vector2(68, 622), new Color(255, 255, 255, 127));
-                        // The bar width scales with the remaining lifetime: 1.5 pixels per unit
-                        // for the gun and 2 pixels per unit for the shield. The paused and score
-                        // screens draw the same bars at 1 pixel per unit, so the bars appear
-                        // shorter there.
-                        spriteBatch.Draw(Data.whiteBox6by6, new Rectangle(130, 599, (int)(Data.player.gunPowerupLifetime * 1.5f), 15), Data.currentGunPowerupColor);
-                        spriteBatch.Draw(Data.whiteBox6by6, new Rectangle(130, 666, (int)(Data.player.shieldPowerupLifetime * 2), 15), Data.powerupBlue);
+                        // The bar width is the remaining lifetime at 1 pixel per unit, as on the
+                        // paused and score screens.
+                        spriteBatch.Draw(Data.whiteBox6by6, new Rectangle(130, 599, (int)Data.player.gunPowerupLifetime, 15), Data.currentGunPowerupColor);
+                        spriteBatch.Draw(Data.whiteBox6by6, new Rectangle(130, 666, (int)Data.player.shieldPowerupLifetime, 15), Data.powerupBlue);
 
                     }
                     else    // Playing Retro mode
@@ -1254,37 +1252,37 @@ namespace Aimeroids2010
             if (Player.playerExplosionOccurs == true)
             {
                 playerExplosion.AddParticles(Data.player.playerExplosionPosition);
-                ResetExplosionBooleans();
+                Player.playerExplosionOccurs = false;
             }
 
             if (Boulder.largeDustOccurs == true)
             {
                 largeBoulderExplosion.AddParticles(Boulder.largeDustPosition);
-                ResetExplosionBooleans();
+                Boulder.largeDustOccurs = false;
             }
 
             if (Boulder.smallDustOccurs == true)
             {
                 medBoulderExplosion.AddParticles(Boulder.smallDustPosition);
-                ResetExplosionBooleans();
+                Boulder.smallDustOccurs = false;
             }
 
             if (Boulder.shrapnelOccurs == true)
             {
                 smallBoulderExplosion.AddParticles(Boulder.shrapnelPosition);
-                ResetExplosionBooleans();
+                Boulder.shrapnelOccurs = false;
             }
 
             if (Boulder.largeBlueOccurs == true)
             {
                 largeBlueExplosion.AddParticles(Boulder.largeBluePosition);
-                ResetExplosionBooleans();
+                Boulder.largeBlueOccurs = false;
             }
 
             if (Boulder.blueShrapnelOccurs == true)
             {
                 blueShrapnelExplosion.AddParticles(Boulder.blueShrapnelPosition);
-                ResetExplosionBooleans();
+                Boulder.blueShrapnelOccurs = false;
             }
         }
 

@@ -1048,12 +1048,12 @@ namespace Aimeroids2010
 
 
         /// <summary>
-        /// Both calls receive the same index. With null, each one runs its own scan, and
-        /// ActivePlayer ends up holding whatever WasKeyUp assigned last.
+        /// With null, IsKeyDown scans for the first player holding the key, and WasKeyUp checks
+        /// that same player's previous state.
         /// </summary>
         public static bool IsKeyPressed(PlayerIndex? index, Keys key, out PlayerIndex ActivePlayer)
         {
-            return IsKeyDown(index, key, out ActivePlayer) && WasKeyUp(index, key, out ActivePlayer);
+            return IsKeyDown(index, key, out ActivePlayer) && WasKeyUp(ActivePlayer, key, out ActivePlayer);
         }
 
         /// <summary>

@@ -1843,7 +1843,7 @@ namespace Aimeroids2010
         {
             PowerUp powerup1 = new PowerUp(time: 4.6, lifeTime: 0.15f, position: new Vector2(232f, 121f), type: PowerUpType.ConcussionBlastSmall);
             PowerUp powerup2 = new PowerUp(time: 8.6, lifeTime: 0.25f, position: new Vector2(680f, 350f), type: PowerUpType.ConcussionBlastSmall);
-            PowerUp powerup3 = new PowerUp(time: 15.6, lifeTime: 0.45f, position: new Vector2(10340f, 120f), type: PowerUpType.ExtraLife);
+            PowerUp powerup3 = new PowerUp(time: 15.6, lifeTime: 0.45f, position: new Vector2(1034f, 120f), type: PowerUpType.ExtraLife);
             PowerUp powerup4 = new PowerUp(time: 25.5, lifeTime: 0.25f, position: new Vector2(432f, 258f), type: PowerUpType.QuadFastShot);
             PowerUp powerup5 = new PowerUp(time: 26.6, lifeTime: 0.65f, position: new Vector2(520f, 470f), type: PowerUpType.ExtraFastShot);
             PowerUp powerup6 = new PowerUp(time: 32.2, lifeTime: 0.55f, position: new Vector2(583f, 340f), type: PowerUpType.ConcussionBlastMedium);

@@ -291,13 +291,14 @@ namespace Aimeroids2010
                 // top-speed step use this same value.
                 hyp = (float)Math.Sqrt(sprite.speed.X * sprite.speed.X + sprite.speed.Y * sprite.speed.Y);
                 // Friction removes a fixed amount along the direction of travel, not a fraction of
-                // the speed. The hyp > 0 check keeps this from dividing by zero when the ship is
-                // at rest.
-                if (hyp > 0)
+                // the speed. A ship slower than one step stops instead of being reversed, and
+                // a ship at rest is never divided by its zero length.
+                if (hyp > playerFriction)
                 {
                     sprite.speed.X -= (sprite.speed.X / hyp) * playerFriction;
                     sprite.speed.Y -= (sprite.speed.Y / hyp) * playerFriction;
                 }
+                else sprite.speed = Vector2.Zero;
                 // This adds (top - hyp) along the direction of travel. Because hyp was measured
                 // before friction, the result is top speed minus friction. For example, hyp 10,
                 // friction 0.1 and top 8 give 9.9 after friction, then 9.9 - 2 = 7.9.
@@ -370,7 +371,7 @@ namespace Aimeroids2010
 
                 sprite.rotation += playerTurnSpeed;
 
-                if (sprite.rotation > 360)
+                if (sprite.rotation > MathHelper.ToRadians(360))
                 {
                     sprite.rotation -= MathHelper.ToRadians(360);
                 }

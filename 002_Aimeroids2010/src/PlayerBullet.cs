@@ -11,16 +11,17 @@ namespace Aimeroids2010
         public PlayerBullet(Vector2 startPosition, Vector2 speed, float rotation)
             : base(startPosition)
         {
-            // The offset follows the player sprite's rotation, not the rotation parameter. With
-            // bulletOffset 28 and rotation 0, the offset is (28, 0).
+            // The offset follows the given rotation. With bulletOffset 28 and rotation 0, the
+            // offset is (28, 0).
             bulletStartOffset.X += 
-                (float)Math.Cos(Data.player.Sprite.Rotation) * bulletOffset;
+                (float)Math.Cos(rotation) * bulletOffset;
             bulletStartOffset.Y += 
-                (float)Math.Sin(Data.player.Sprite.Rotation) * bulletOffset;
+                (float)Math.Sin(rotation) * bulletOffset;
             sprite.position += bulletStartOffset;
+            sprite.speed = speed;
       
-            // Speed is added along the same offset, so it scales with 28 times Data.bulletSpeed;
-            // with rotation 0 that adds (28 * bulletSpeed, 0).
+            // Speed is added to the given speed along the same offset, so it scales with 28 times
+            // Data.bulletSpeed; with rotation 0 that adds (28 * bulletSpeed, 0).
             sprite.speed.X += bulletStartOffset.X * Data.bulletSpeed;
             sprite.speed.Y += bulletStartOffset.Y * Data.bulletSpeed;
 

@@ -120,6 +120,21 @@ namespace Aimeroids2010.Tests
 		public void AnAlienArrivesAndFires()
 		{
 			StartGame(Difficulty.Hard);
+			// An alien still waiting to arrive sits unseen at the origin: a ship there is not hit.
+			int lives = 0;
+			host.Do(() =>
+			{
+				Actor.ActorList.RemoveAll(actor => actor is Boulder);
+				Data.player.ActorsLifeTicks = 10;
+				Data.player.IsInvulnerable = false;
+				Data.player.Sprite.position = Vector2.Zero;
+				lives = Data.player.Lives;
+				new Alien(100d, 1);
+			});
+			host.Frames(3);
+			Assert.Equal(lives, Data.player.Lives);
+			Assert.Equal(GameState.Playing, Game1.gameState);
+
 			double interval = Data.alienBulletReductionInterval;
 			host.Do(() => { Data.alienBulletReductionInterval = 0.01; new Alien(0d, 1); });
 			bool fired = host.FramesUntil(() => Actor.ActorList.Any(actor => actor is AlienBullet), 3);
@@ -173,7 +188,14 @@ namespace Aimeroids2010.Tests
 		public void GameOverRestartsOrQuits()
 		{
 			StartGame(Difficulty.Easy);
-			host.Do(() => Game1.gameState = GameState.GameOver);
+			// A key still held as the last life goes (A turns the ship) restarts nothing.
+			host.KeyDown("a");
+			host.Frames(2);
+			host.Do(() => { Data.player.Lives = 1; Data.player.IsHit = true; });
+			host.Frames(3);
+			host.KeyUp("a");
+			host.Frames(2);
+			Assert.Equal(GameState.GameOver, Game1.gameState);
 			host.Press("h");
 			Assert.Equal(Difficulty.Hard, Game1.difficulty);
 			Assert.Equal(1, Game1.gameLevel);

@@ -38,6 +38,22 @@ namespace Aimeroids2010.Tests
 			host.Press("x");
 			Assert.Equal(GameState.Title, Game1.gameState);
 			Assert.True(Data.playRetro);
+
+			// The keyboard of the only pad, in slot Two, claims control for slot Two.
+			host.Do(() => Game1.gameState = GameState.StartSelectController);
+			host.MovePadToSlotTwo();
+			try
+			{
+				host.Press("x");
+				Assert.Equal(GameState.Title, Game1.gameState);
+				Assert.Equal(PlayerIndex.Two, Game1.controllingPlayer);
+			}
+			finally
+			{
+				host.MovePadBackToSlotOne();
+				host.Do(() => Game1.controllingPlayer = PlayerIndex.One);
+				host.Frames(3);
+			}
 		}
 
 		[Fact]
@@ -136,16 +152,17 @@ namespace Aimeroids2010.Tests
 		}
 
 		[Fact]
-		public void QuitAsksFirstSpaceGoesBackEscapeQuits()
+		public void QuitAsksFirstEscapeGoesBackSpaceQuits()
 		{
 			OnTitle(ScreenSelection.QuitGame);
 			host.Press("space");
 			Assert.Equal(GameState.CheckExit, Game1.gameState);
-			host.Press("space");
-			Assert.Equal(GameState.Title, Game1.gameState);
-			host.Press("space");
 			host.ExitRequested();
 			host.Press("Escape");
+			Assert.False(host.ExitRequested());
+			Assert.Equal(GameState.Title, Game1.gameState);
+			host.Press("space");
+			host.Press("space");
 			Assert.True(host.ExitRequested());
 		}
 

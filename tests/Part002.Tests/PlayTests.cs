@@ -123,6 +123,20 @@ namespace Aimeroids2010.Tests
 		public void AnAlienArrivesAndFires()
 		{
 			StartGame(Difficulty.Hard, false);
+			// An alien still waiting to arrive sits unseen at the origin: a ship there is not hit.
+			int lives = 0;
+			host.Do(() =>
+			{
+				Actor.ActorList.RemoveAll(actor => actor is Boulder);
+				Data.player.ActorsLifeTicks = 10;
+				Data.player.IsInvulnerable = false;
+				Data.player.Sprite.position = Vector2.Zero;
+				lives = Data.player.Lives;
+				new Alien(time: 100.0, level: 1);
+			});
+			host.Frames(3);
+			Assert.Equal(lives, Data.player.Lives);
+
 			double interval = Data.alienBulletReductionInterval;
 			host.Do(() => { Data.alienBulletReductionInterval = 0.01; new Alien(time: 0.0, level: 1); });
 			bool fired = host.FramesUntil(() => Actor.ActorList.Any(actor => actor is AlienBullet), 3);
@@ -139,11 +153,21 @@ namespace Aimeroids2010.Tests
 			host.FramesFor(0.5);
 			Assert.Equal(lives + 1, Data.player.Lives);
 
-			StartGame(Difficulty.Easy, true);
-			lives = Data.player.Lives;
-			host.Do(() => Data.gameScore = 100001);
-			host.Frames(2);
-			Assert.Equal(lives + 1, Data.player.Lives);
+			// Every power-up of a stage lies on the screen, the extra life of schedule 09 (Easy stage 9) too.
+			host.Do(() => { Game1.gameLevel = 8; Game1.gameState = GameState.LevelChange; });
+			host.Frames(1);
+			FieldInfo sprite = typeof(Actor).GetField("sprite", BindingFlags.NonPublic | BindingFlags.Instance);
+			Assert.All(PowerUp.PowerUpList, powerUp => Assert.InRange(((Sprite)sprite.GetValue(powerUp)).position.X, 0, Data.ScreenWidth));
+
+			// Each new game pays the score milestones again.
+			for (int game = 0; game < 2; game++)
+			{
+				StartGame(Difficulty.Easy, true);
+				lives = Data.player.Lives;
+				host.Do(() => Data.gameScore = 100001);
+				host.Frames(2);
+				Assert.Equal(lives + 1, Data.player.Lives);
+			}
 		}
 
 		[Fact]
@@ -181,6 +205,9 @@ namespace Aimeroids2010.Tests
 		public void UnpluggingTheControllingPadPausesTheGameUntilItIsBack()
 		{
 			StartGame(Difficulty.Easy, false);
+			// A track that ends by itself starts again; start it fresh so it plays through the pause.
+			host.Do(() => Sound.currentCue.Stop(Microsoft.Xna.Framework.Audio.AudioStopOptions.Immediate));
+			host.Frames(1);
 			host.UnplugPad();
 			try
 			{

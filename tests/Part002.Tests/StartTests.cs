@@ -42,6 +42,22 @@ namespace Aimeroids2010.Tests
 			Frames(3);
 		}
 
+		/// <summary>A second pad comes in (slot Two), then the first is pulled out: one pad, in slot Two.</summary>
+		public void MovePadToSlotTwo()
+		{
+			Do(() => VirtualGamePad.Attach());
+			Frames(3);
+			UnplugPad();
+		}
+
+		/// <summary>Pulls the slot-Two pad out (it took the first pad's device index) and plugs slot One in again.</summary>
+		public void MovePadBackToSlotOne()
+		{
+			Do(() => SDL_JoystickDetachVirtual(PadIndex));
+			Frames(3);
+			PlugPadIn();
+		}
+
 		/// <summary>Presses a button of the virtual pad (SDL's game controller numbering: A 0, B 1, X 2, Y 3).</summary>
 		public void PressPadButton(int button)
 		{
