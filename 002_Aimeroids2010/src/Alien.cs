@@ -55,13 +55,13 @@ namespace Aimeroids2010
         /// The path index is stored through the property so an out-of-range value is clamped before
         /// the first segment is loaded.
         /// </summary>
-        public Alien(double time, int level) : base()
+        public Alien(double time, int path) : base()
         {
             sprite = new Sprite(Data.alien01, 8, 4, 30, 32, Color.White, Vector2.Zero, 1f, 0f, Vector2.Zero, true);
             sprite.IsVisible = false;
             spawnDelay = time;
             currentPosition = Vector2.Zero;
-            this.PathToSelect = level;
+            this.PathToSelect = path;
             positionArrayCounter = 0;
             ResetAlienSplinePath(PathToSelect);
             // Setting moveAmount to zero discards the one-step head start that

@@ -81,9 +81,9 @@ namespace Aimeroids2010
 
                     case 5:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Medium);
-                        // Each alien appears at its time value. level is passed straight through,
+                        // Each alien appears at its time value. path is passed straight through,
                         // and the values used here are 1 to 4.
-                        Alien alien1 = new Alien(time: 4.6, level: 1);
+                        Alien alien1 = new Alien(time: 4.6, path: 1);
                         if (!Data.playRetro)
                         {
                             MakePowerUps05();
@@ -96,7 +96,7 @@ namespace Aimeroids2010
 
                     case 6:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
-                        Alien alien2 = new Alien(time: 16.6, level: 2);
+                        Alien alien2 = new Alien(time: 16.6, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps06();
@@ -110,8 +110,8 @@ namespace Aimeroids2010
                     case 7:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         // Two aliens appear here, one at 1.6 and one at 11.6.
-                        Alien alien3 = new Alien(time: 1.6, level: 3);
-                        Alien alien4 = new Alien(time: 11.6, level: 4);
+                        Alien alien3 = new Alien(time: 1.6, path: 3);
+                        Alien alien4 = new Alien(time: 11.6, path: 4);
                         if (!Data.playRetro)
                         {
                             MakePowerUps07();
@@ -137,8 +137,8 @@ namespace Aimeroids2010
 
                     case 9:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Medium);
-                        Alien alien5 = new Alien(time: 0.6, level: 1);
-                        Alien alien6 = new Alien(time: 5.6, level: 2);
+                        Alien alien5 = new Alien(time: 0.6, path: 1);
+                        Alien alien6 = new Alien(time: 5.6, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps09();
@@ -181,7 +181,7 @@ namespace Aimeroids2010
                     case 12:
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Medium);
-                        Alien alien7 = new Alien(time: 13.6, level: 4);
+                        Alien alien7 = new Alien(time: 13.6, path: 4);
                         if (!Data.playRetro)
                         {
                             MakePowerUps02();
@@ -196,10 +196,10 @@ namespace Aimeroids2010
                         // This stage has no opening boulders, only four aliens, at 0.6, 3.6, 6.6
                         // and 12.0. In retro mode the only boulders come from AddExtraBoulders05,
                         // which adds 12 here.
-                        Alien alien8 = new Alien(time: 0.6, level: 1);
-                        Alien alien9 = new Alien(time: 3.6, level: 2);
-                        Alien alien10 = new Alien(time: 6.6, level: 3);
-                        Alien alien11 = new Alien(time: 12.0, level: 4);
+                        Alien alien8 = new Alien(time: 0.6, path: 1);
+                        Alien alien9 = new Alien(time: 3.6, path: 2);
+                        Alien alien10 = new Alien(time: 6.6, path: 3);
+                        Alien alien11 = new Alien(time: 12.0, path: 4);
                         if (!Data.playRetro)
                         {
                             MakePowerUps03();
@@ -213,7 +213,7 @@ namespace Aimeroids2010
                     case 14:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Medium);
-                        Alien alien12 = new Alien(time: 6.0, level: 3);
+                        Alien alien12 = new Alien(time: 6.0, path: 3);
                         if (!Data.playRetro)
                         {
                             MakePowerUps04();
@@ -239,7 +239,7 @@ namespace Aimeroids2010
 
                     case 16:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
-                        Alien alien13 = new Alien(time: 3.0, level: 4);
+                        Alien alien13 = new Alien(time: 3.0, path: 4);
                         if (!Data.playRetro)
                         {
                             MakePowerUps06();
@@ -252,9 +252,9 @@ namespace Aimeroids2010
 
                     case 17:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Blue);
-                        Alien alien14 = new Alien(time: 2.0, level: 1);
+                        Alien alien14 = new Alien(time: 2.0, path: 1);
                         // Both aliens share a time of 2.0, so they appear together.
-                        Alien alien15 = new Alien(time: 2.0, level: 4);
+                        Alien alien15 = new Alien(time: 2.0, path: 4);
                         if (!Data.playRetro)
                         {
                             MakePowerUps07();
@@ -267,7 +267,7 @@ namespace Aimeroids2010
 
                     case 18:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
-                        Alien alien16 = new Alien(time: 9.0, level: 1);
+                        Alien alien16 = new Alien(time: 9.0, path: 1);
                         if (!Data.playRetro)
                         {
                             MakePowerUps08();
@@ -281,8 +281,8 @@ namespace Aimeroids2010
                     case 19:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Medium);
-                        Alien alien17 = new Alien(time: 1.0, level: 2);
-                        Alien alien18 = new Alien(time: 4.0, level: 4);
+                        Alien alien17 = new Alien(time: 1.0, path: 2);
+                        Alien alien18 = new Alien(time: 4.0, path: 4);
                         if (!Data.playRetro)
                         {
                             MakePowerUps09();
@@ -298,9 +298,9 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
                         // These aliens are not listed in time order. Each one's start comes from
                         // its own time value, so the order of the lines does not matter.
-                        Alien alien19 = new Alien(time: 0.4, level: 1);
-                        Alien alien20 = new Alien(time: 2.0, level: 3);
-                        Alien alien21 = new Alien(time: 17.0, level: 2);
+                        Alien alien19 = new Alien(time: 0.4, path: 1);
+                        Alien alien20 = new Alien(time: 2.0, path: 3);
+                        Alien alien21 = new Alien(time: 17.0, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps10();
@@ -316,9 +316,9 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Medium);
                         // This alien's time of 0.2 is earlier than the next alien's 0.4, even
-                        // though it has the higher level.
-                        Alien alien22 = new Alien(time: 0.2, level: 4);
-                        Alien alien23 = new Alien(time: 0.4, level: 3);
+                        // though it has the higher path number.
+                        Alien alien22 = new Alien(time: 0.2, path: 4);
+                        Alien alien23 = new Alien(time: 0.4, path: 3);
                         if (!Data.playRetro)
                         {
                             MakePowerUps01();
@@ -332,8 +332,8 @@ namespace Aimeroids2010
                     case 22:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Medium);
-                        Alien alien24 = new Alien(time: 6.2, level: 1);
-                        Alien alien25 = new Alien(time: 15.4, level: 2);
+                        Alien alien24 = new Alien(time: 6.2, path: 1);
+                        Alien alien25 = new Alien(time: 15.4, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps02();
@@ -347,10 +347,10 @@ namespace Aimeroids2010
                     case 23:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Medium);
-                        Alien alien26 = new Alien(time: 0.2, level: 4);
+                        Alien alien26 = new Alien(time: 0.2, path: 4);
                         // Two aliens share the time 15.4 and so appear together.
-                        Alien alien27 = new Alien(time: 15.4, level: 2);
-                        Alien alien28 = new Alien(time: 15.4, level: 3);
+                        Alien alien27 = new Alien(time: 15.4, path: 2);
+                        Alien alien28 = new Alien(time: 15.4, path: 3);
                         if (!Data.playRetro)
                         {
                             // Two extra ConcussionBlastLarge pick-ups share x = 250 and appear at
@@ -367,14 +367,14 @@ namespace Aimeroids2010
 
                     case 24:
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Large);
-                        // Five level-1 aliens arrive one unit apart, from 0.2 to 4.2, and a
-                        // level-2 alien follows at 5.2.
-                        Alien alien29 = new Alien(time: 0.2, level: 1);
-                        Alien alien30 = new Alien(time: 1.2, level: 1);
-                        Alien alien31 = new Alien(time: 2.2, level: 1);
-                        Alien alien32 = new Alien(time: 3.2, level: 1);
-                        Alien alien33 = new Alien(time: 4.2, level: 1);
-                        Alien alien34 = new Alien(time: 5.2, level: 2);
+                        // Five path-1 aliens arrive one unit apart, from 0.2 to 4.2, and a
+                        // path-2 alien follows at 5.2.
+                        Alien alien29 = new Alien(time: 0.2, path: 1);
+                        Alien alien30 = new Alien(time: 1.2, path: 1);
+                        Alien alien31 = new Alien(time: 2.2, path: 1);
+                        Alien alien32 = new Alien(time: 3.2, path: 1);
+                        Alien alien33 = new Alien(time: 4.2, path: 1);
+                        Alien alien34 = new Alien(time: 5.2, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps04();
@@ -425,8 +425,8 @@ namespace Aimeroids2010
                     case 28:
                         Boulder.AddBoulders(delay: 0.0, howMany: 7, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Small);
-                        Alien alien35 = new Alien(time: 0.2, level: 2);
-                        Alien alien36 = new Alien(time: 0.2, level: 4);
+                        Alien alien35 = new Alien(time: 0.2, path: 2);
+                        Alien alien36 = new Alien(time: 0.2, path: 4);
                         if (!Data.playRetro)
                         {
                             // Two identical pick-ups at the same time, on either side of the same
@@ -444,8 +444,8 @@ namespace Aimeroids2010
                     case 29:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 9, boulderType: BoulderType.Medium);
-                        Alien alien37 = new Alien(time: 7.2, level: 1);
-                        Alien alien38 = new Alien(time: 13.2, level: 3);
+                        Alien alien37 = new Alien(time: 7.2, path: 1);
+                        Alien alien38 = new Alien(time: 13.2, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup117 = new PowerUp(time: 0.6, lifeTime: 0.85f, position: new Vector2(250f, 560f), type: PowerUpType.ConcussionBlastSmall);
@@ -479,11 +479,11 @@ namespace Aimeroids2010
 
                     case 31:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Blue);
-                        Alien alien39 = new Alien(time: 3.2, level: 2);
-                        Alien alien40 = new Alien(time: 4.2, level: 2);
-                        Alien alien41 = new Alien(time: 5.2, level: 2);
-                        Alien alien42 = new Alien(time: 6.2, level: 3);
-                        Alien alien43 = new Alien(time: 7.2, level: 3);
+                        Alien alien39 = new Alien(time: 3.2, path: 2);
+                        Alien alien40 = new Alien(time: 4.2, path: 2);
+                        Alien alien41 = new Alien(time: 5.2, path: 2);
+                        Alien alien42 = new Alien(time: 6.2, path: 3);
+                        Alien alien43 = new Alien(time: 7.2, path: 3);
                         if (!Data.playRetro)
                         {
                             // A lifeTime of 0.1f is the shortest value used anywhere.
@@ -503,9 +503,9 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Medium);
                         // The times of these three are 10.2, 18.2 and 14.2. The order they appear
                         // in play follows those values, not the line order.
-                        Alien alien44 = new Alien(time: 10.2, level: 2);
-                        Alien alien45 = new Alien(time: 18.2, level: 4);
-                        Alien alien46 = new Alien(time: 14.2, level: 1);
+                        Alien alien44 = new Alien(time: 10.2, path: 2);
+                        Alien alien45 = new Alien(time: 18.2, path: 4);
+                        Alien alien46 = new Alien(time: 14.2, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup124 = new PowerUp(time: 10.6, lifeTime: 0.4f, position: new Vector2(750f, 560f), type: PowerUpType.ConcussionBlastLarge);
@@ -529,11 +529,11 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 7, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Medium);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Small);
-                        Alien alien47 = new Alien(time: 0.2, level: 1);
-                        Alien alien48 = new Alien(time: 4.2, level: 2);
-                        Alien alien49 = new Alien(time: 8.2, level: 3);
-                        Alien alien50 = new Alien(time: 13.2, level: 4);
-                        Alien alien51 = new Alien(time: 20.2, level: 1);
+                        Alien alien47 = new Alien(time: 0.2, path: 1);
+                        Alien alien48 = new Alien(time: 4.2, path: 2);
+                        Alien alien49 = new Alien(time: 8.2, path: 3);
+                        Alien alien50 = new Alien(time: 13.2, path: 4);
+                        Alien alien51 = new Alien(time: 20.2, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup128 = new PowerUp(time: 1.6, lifeTime: 0.4f, position: new Vector2(250f, 600f), type: PowerUpType.ConcussionBlastLarge);
@@ -592,7 +592,7 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Medium);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Small);
-                        Alien alien52 = new Alien(time: 3.6, level: 2);
+                        Alien alien52 = new Alien(time: 3.6, path: 2);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup4 = new PowerUp(time: 2.6, lifeTime: 0.65f, position: new Vector2(600f, 150f), type: PowerUpType.ExtraLife);
@@ -619,7 +619,7 @@ namespace Aimeroids2010
 
                     case 5:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Medium);
-                        Alien alien53 = new Alien(time: 3.6, level: 1);
+                        Alien alien53 = new Alien(time: 3.6, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup6 = new PowerUp(time: 0.3, lifeTime: 0.6f, position: new Vector2(100f, 450f), type: PowerUpType.ConcussionBlastMedium);
@@ -634,7 +634,7 @@ namespace Aimeroids2010
                     case 6:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Small);
-                        Alien alien54 = new Alien(time: 3.6, level: 2);
+                        Alien alien54 = new Alien(time: 3.6, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps08();
@@ -647,7 +647,7 @@ namespace Aimeroids2010
 
                     case 7:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
-                        Alien alien55 = new Alien(time: 1.6, level: 3);
+                        Alien alien55 = new Alien(time: 1.6, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup7 = new PowerUp(time: 0.6, lifeTime: 0.6f, position: new Vector2(350f, 500f), type: PowerUpType.ExtraLife);
@@ -676,8 +676,8 @@ namespace Aimeroids2010
 
                     case 9:
                         Boulder.AddBoulders(delay: 0.0, howMany: 5, boulderType: BoulderType.Medium);
-                        Alien alien56 = new Alien(time: 0.6, level: 1);
-                        Alien alien57 = new Alien(time: 2.6, level: 2);
+                        Alien alien56 = new Alien(time: 0.6, path: 1);
+                        Alien alien57 = new Alien(time: 2.6, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps01();
@@ -705,7 +705,7 @@ namespace Aimeroids2010
                     case 11:
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Large);
-                        Alien alien58 = new Alien(time: 7.6, level: 2);
+                        Alien alien58 = new Alien(time: 7.6, path: 2);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup11 = new PowerUp(time: 5.6, lifeTime: 0.55f, position: new Vector2(550f, 300f), type: PowerUpType.ConcussionBlastSmall);
@@ -720,7 +720,7 @@ namespace Aimeroids2010
                     case 12:
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Small);
-                        Alien alien59 = new Alien(time: 2.6, level: 4);
+                        Alien alien59 = new Alien(time: 2.6, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup12 = new PowerUp(time: 3.6, lifeTime: 0.55f, position: new Vector2(550f, 300f), type: PowerUpType.ExtraLife);
@@ -736,10 +736,10 @@ namespace Aimeroids2010
                         // On this stage the aliens are created before the single opening boulder.
                         // The order does not affect when anything appears, because each has its
                         // own time or delay.
-                        Alien alien60 = new Alien(time: 1.6, level: 1);
-                        Alien alien61 = new Alien(time: 3.6, level: 2);
-                        Alien alien62 = new Alien(time: 4.6, level: 3);
-                        Alien alien63 = new Alien(time: 7.0, level: 4);
+                        Alien alien60 = new Alien(time: 1.6, path: 1);
+                        Alien alien61 = new Alien(time: 3.6, path: 2);
+                        Alien alien62 = new Alien(time: 4.6, path: 3);
+                        Alien alien63 = new Alien(time: 7.0, path: 4);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Large);
                         if (!Data.playRetro)
                         {
@@ -754,7 +754,7 @@ namespace Aimeroids2010
                     case 14:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Medium);
-                        Alien alien64 = new Alien(time: 3.0, level: 3);
+                        Alien alien64 = new Alien(time: 3.0, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup13 = new PowerUp(time: 3.6, lifeTime: 0.45f, position: new Vector2(550f, 300f), type: PowerUpType.ConcussionBlastLarge);
@@ -786,7 +786,7 @@ namespace Aimeroids2010
                     case 16:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Medium);
-                        Alien alien65 = new Alien(time: 2.0, level: 4);
+                        Alien alien65 = new Alien(time: 2.0, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup17 = new PowerUp(time: 0.6, lifeTime: 0.55f, position: new Vector2(550f, 200f), type: PowerUpType.ExtraLife);
@@ -803,8 +803,8 @@ namespace Aimeroids2010
                     case 17:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Small);
-                        Alien alien66 = new Alien(time: 2.0, level: 1);
-                        Alien alien67 = new Alien(time: 2.0, level: 3);
+                        Alien alien66 = new Alien(time: 2.0, path: 1);
+                        Alien alien67 = new Alien(time: 2.0, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup20 = new PowerUp(time: 6.6, lifeTime: 0.35f, position: new Vector2(450f, 300f), type: PowerUpType.ConcussionBlastSmall);
@@ -823,7 +823,7 @@ namespace Aimeroids2010
                     case 18:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Small);
-                        Alien alien68 = new Alien(time: 5.0, level: 1);
+                        Alien alien68 = new Alien(time: 5.0, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup23 = new PowerUp(time: 4.6, lifeTime: 0.15f, position: new Vector2(450f, 300f), type: PowerUpType.ConcussionBlastLarge);
@@ -840,8 +840,8 @@ namespace Aimeroids2010
                     case 19:
                         Boulder.AddBoulders(delay: 0.0, howMany: 5, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Medium);
-                        Alien alien69 = new Alien(time: 1.0, level: 2);
-                        Alien alien70 = new Alien(time: 4.0, level: 4);
+                        Alien alien69 = new Alien(time: 1.0, path: 2);
+                        Alien alien70 = new Alien(time: 4.0, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup26 = new PowerUp(time: 4.6, lifeTime: 0.15f, position: new Vector2(250f, 100f), type: PowerUpType.ConcussionBlastSmall);
@@ -857,10 +857,10 @@ namespace Aimeroids2010
                     case 20:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
-                        Alien alien71 = new Alien(time: 0.4, level: 1);
-                        Alien alien72 = new Alien(time: 2.0, level: 3);
-                        Alien alien73 = new Alien(time: 7.0, level: 2);
-                        Alien alien74 = new Alien(time: 15.0, level: 4);
+                        Alien alien71 = new Alien(time: 0.4, path: 1);
+                        Alien alien72 = new Alien(time: 2.0, path: 3);
+                        Alien alien73 = new Alien(time: 7.0, path: 2);
+                        Alien alien74 = new Alien(time: 15.0, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup28 = new PowerUp(time: 0.6, lifeTime: 0.45f, position: new Vector2(350f, 500f), type: PowerUpType.ExtraLife);
@@ -878,9 +878,9 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Small);
-                        Alien alien75 = new Alien(time: 0.2, level: 4);
-                        Alien alien76 = new Alien(time: 7.4, level: 3);
-                        Alien alien77 = new Alien(time: 13.4, level: 1);
+                        Alien alien75 = new Alien(time: 0.2, path: 4);
+                        Alien alien76 = new Alien(time: 7.4, path: 3);
+                        Alien alien77 = new Alien(time: 13.4, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup31 = new PowerUp(time: 1.6, lifeTime: 0.25f, position: new Vector2(200f, 400f), type: PowerUpType.ExtraFastShot);
@@ -902,8 +902,8 @@ namespace Aimeroids2010
                     case 22:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Medium);
-                        Alien alien78 = new Alien(time: 6.2, level: 1);
-                        Alien alien79 = new Alien(time: 15.4, level: 2);
+                        Alien alien78 = new Alien(time: 6.2, path: 1);
+                        Alien alien79 = new Alien(time: 15.4, path: 2);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup37 = new PowerUp(time: 6.6, lifeTime: 0.65f, position: new Vector2(1050f, 200f), type: PowerUpType.ConcussionBlastLarge);
@@ -919,9 +919,9 @@ namespace Aimeroids2010
                     case 23:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Medium);
-                        Alien alien80 = new Alien(time: 0.2, level: 4);
-                        Alien alien81 = new Alien(time: 15.4, level: 2);
-                        Alien alien82 = new Alien(time: 15.4, level: 3);
+                        Alien alien80 = new Alien(time: 0.2, path: 4);
+                        Alien alien81 = new Alien(time: 15.4, path: 2);
+                        Alien alien82 = new Alien(time: 15.4, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup39 = new PowerUp(time: 2.6, lifeTime: 0.65f, position: new Vector2(250f, 400f), type: PowerUpType.ConcussionBlastLarge);
@@ -936,12 +936,12 @@ namespace Aimeroids2010
 
                     case 24:
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Large);
-                        Alien alien83 = new Alien(time: 0.2, level: 1);
-                        Alien alien84 = new Alien(time: 1.2, level: 1);
-                        Alien alien85 = new Alien(time: 2.2, level: 1);
-                        Alien alien86 = new Alien(time: 3.2, level: 1);
-                        Alien alien87 = new Alien(time: 4.2, level: 1);
-                        Alien alien88 = new Alien(time: 5.2, level: 2);
+                        Alien alien83 = new Alien(time: 0.2, path: 1);
+                        Alien alien84 = new Alien(time: 1.2, path: 1);
+                        Alien alien85 = new Alien(time: 2.2, path: 1);
+                        Alien alien86 = new Alien(time: 3.2, path: 1);
+                        Alien alien87 = new Alien(time: 4.2, path: 1);
+                        Alien alien88 = new Alien(time: 5.2, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps06();
@@ -992,8 +992,8 @@ namespace Aimeroids2010
                     case 28:
                         Boulder.AddBoulders(delay: 0.0, howMany: 7, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Small);
-                        Alien alien89 = new Alien(time: 0.2, level: 2);
-                        Alien alien90 = new Alien(time: 0.2, level: 4);
+                        Alien alien89 = new Alien(time: 0.2, path: 2);
+                        Alien alien90 = new Alien(time: 0.2, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup41 = new PowerUp(time: 2.6, lifeTime: 0.65f, position: new Vector2(250f, 360f), type: PowerUpType.ConcussionBlastLarge);
@@ -1009,8 +1009,8 @@ namespace Aimeroids2010
                     case 29:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 9, boulderType: BoulderType.Medium);
-                        Alien alien91 = new Alien(time: 7.2, level: 1);
-                        Alien alien92 = new Alien(time: 13.2, level: 3);
+                        Alien alien91 = new Alien(time: 7.2, path: 1);
+                        Alien alien92 = new Alien(time: 13.2, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup43 = new PowerUp(time: 0.6, lifeTime: 0.85f, position: new Vector2(250f, 560f), type: PowerUpType.ConcussionBlastSmall);
@@ -1040,11 +1040,11 @@ namespace Aimeroids2010
 
                     case 31:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Blue);
-                        Alien alien93 = new Alien(time: 3.2, level: 2);
-                        Alien alien94 = new Alien(time: 4.2, level: 2);
-                        Alien alien95 = new Alien(time: 5.2, level: 2);
-                        Alien alien96 = new Alien(time: 6.2, level: 3);
-                        Alien alien97 = new Alien(time: 7.2, level: 3);
+                        Alien alien93 = new Alien(time: 3.2, path: 2);
+                        Alien alien94 = new Alien(time: 4.2, path: 2);
+                        Alien alien95 = new Alien(time: 5.2, path: 2);
+                        Alien alien96 = new Alien(time: 6.2, path: 3);
+                        Alien alien97 = new Alien(time: 7.2, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup48 = new PowerUp(time: 0.6, lifeTime: 0.1f, position: new Vector2(350f, 360f), type: PowerUpType.ConcussionBlastLarge);
@@ -1061,9 +1061,9 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Medium);
-                        Alien alien98 = new Alien(time: 10.2, level: 2);
-                        Alien alien99 = new Alien(time: 18.2, level: 4);
-                        Alien alien100 = new Alien(time: 14.2, level: 1);
+                        Alien alien98 = new Alien(time: 10.2, path: 2);
+                        Alien alien99 = new Alien(time: 18.2, path: 4);
+                        Alien alien100 = new Alien(time: 14.2, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup50 = new PowerUp(time: 10.6, lifeTime: 0.4f, position: new Vector2(750f, 560f), type: PowerUpType.ConcussionBlastLarge);
@@ -1083,11 +1083,11 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 7, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Medium);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Small);
-                        Alien alien101 = new Alien(time: 0.2, level: 1);
-                        Alien alien102 = new Alien(time: 4.2, level: 2);
-                        Alien alien103 = new Alien(time: 8.2, level: 3);
-                        Alien alien104 = new Alien(time: 13.2, level: 4);
-                        Alien alien105 = new Alien(time: 20.2, level: 1);
+                        Alien alien101 = new Alien(time: 0.2, path: 1);
+                        Alien alien102 = new Alien(time: 4.2, path: 2);
+                        Alien alien103 = new Alien(time: 8.2, path: 3);
+                        Alien alien104 = new Alien(time: 13.2, path: 4);
+                        Alien alien105 = new Alien(time: 20.2, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup54 = new PowerUp(time: 1.6, lifeTime: 0.4f, position: new Vector2(250f, 600f), type: PowerUpType.ConcussionBlastLarge);
@@ -1169,7 +1169,7 @@ namespace Aimeroids2010
 
                     case 5:
                         Boulder.AddBoulders(delay: 0.0, howMany: 5, boulderType: BoulderType.Medium);
-                        Alien alien106 = new Alien(time: 3.6, level: 1);
+                        Alien alien106 = new Alien(time: 3.6, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup61 = new PowerUp(time: 0.3, lifeTime: 0.6f, position: new Vector2(100f, 450f), type: PowerUpType.ConcussionBlastMedium);
@@ -1185,7 +1185,7 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         // Six Small boulders here, where Medium has two on the same stage.
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Small);
-                        Alien alien107 = new Alien(time: 3.6, level: 2);
+                        Alien alien107 = new Alien(time: 3.6, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps01();
@@ -1198,7 +1198,7 @@ namespace Aimeroids2010
 
                     case 7:
                         Boulder.AddBoulders(delay: 0.0, howMany: 5, boulderType: BoulderType.Large);
-                        Alien alien108 = new Alien(time: 1.6, level: 3);
+                        Alien alien108 = new Alien(time: 1.6, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup62 = new PowerUp(time: 0.6, lifeTime: 0.6f, position: new Vector2(350f, 500f), type: PowerUpType.ExtraLife);
@@ -1227,8 +1227,8 @@ namespace Aimeroids2010
 
                     case 9:
                         Boulder.AddBoulders(delay: 0.0, howMany: 5, boulderType: BoulderType.Medium);
-                        Alien alien109 = new Alien(time: 0.6, level: 1);
-                        Alien alien110 = new Alien(time: 2.6, level: 2);
+                        Alien alien109 = new Alien(time: 0.6, path: 1);
+                        Alien alien110 = new Alien(time: 2.6, path: 2);
                         if (!Data.playRetro)
                         {
                             MakePowerUps04();
@@ -1256,7 +1256,7 @@ namespace Aimeroids2010
                     case 11:
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Large);
-                        Alien alien111 = new Alien(time: 7.6, level: 2);
+                        Alien alien111 = new Alien(time: 7.6, path: 2);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup66 = new PowerUp(time: 5.6, lifeTime: 0.55f, position: new Vector2(550f, 300f), type: PowerUpType.ConcussionBlastSmall);
@@ -1271,7 +1271,7 @@ namespace Aimeroids2010
                     case 12:
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Small);
-                        Alien alien112 = new Alien(time: 2.6, level: 4);
+                        Alien alien112 = new Alien(time: 2.6, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup67 = new PowerUp(time: 3.6, lifeTime: 0.55f, position: new Vector2(550f, 300f), type: PowerUpType.ExtraLife);
@@ -1284,10 +1284,10 @@ namespace Aimeroids2010
                         break;
 
                     case 13:
-                        Alien alien113 = new Alien(time: 1.6, level: 1);
-                        Alien alien114 = new Alien(time: 3.6, level: 2);
-                        Alien alien115 = new Alien(time: 4.6, level: 3);
-                        Alien alien116 = new Alien(time: 7.0, level: 4);
+                        Alien alien113 = new Alien(time: 1.6, path: 1);
+                        Alien alien114 = new Alien(time: 3.6, path: 2);
+                        Alien alien115 = new Alien(time: 4.6, path: 3);
+                        Alien alien116 = new Alien(time: 7.0, path: 4);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Large);
                         if (!Data.playRetro)
                         {
@@ -1302,7 +1302,7 @@ namespace Aimeroids2010
                     case 14:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Medium);
-                        Alien alien117 = new Alien(time: 3.0, level: 3);
+                        Alien alien117 = new Alien(time: 3.0, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup68 = new PowerUp(time: 3.6, lifeTime: 0.45f, position: new Vector2(550f, 300f), type: PowerUpType.ConcussionBlastLarge);
@@ -1334,7 +1334,7 @@ namespace Aimeroids2010
                     case 16:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Medium);
-                        Alien alien118 = new Alien(time: 2.0, level: 4);
+                        Alien alien118 = new Alien(time: 2.0, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup72 = new PowerUp(time: 0.6, lifeTime: 0.55f, position: new Vector2(550f, 200f), type: PowerUpType.ExtraLife);
@@ -1351,8 +1351,8 @@ namespace Aimeroids2010
                     case 17:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Small);
-                        Alien alien119 = new Alien(time: 2.0, level: 1);
-                        Alien alien120 = new Alien(time: 2.0, level: 3);
+                        Alien alien119 = new Alien(time: 2.0, path: 1);
+                        Alien alien120 = new Alien(time: 2.0, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup75 = new PowerUp(time: 6.6, lifeTime: 0.35f, position: new Vector2(450f, 300f), type: PowerUpType.ConcussionBlastSmall);
@@ -1369,7 +1369,7 @@ namespace Aimeroids2010
                     case 18:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Small);
-                        Alien alien121 = new Alien(time: 5.0, level: 1);
+                        Alien alien121 = new Alien(time: 5.0, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup78 = new PowerUp(time: 4.6, lifeTime: 0.15f, position: new Vector2(450f, 300f), type: PowerUpType.ConcussionBlastLarge);
@@ -1386,8 +1386,8 @@ namespace Aimeroids2010
                     case 19:
                         Boulder.AddBoulders(delay: 0.0, howMany: 5, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Medium);
-                        Alien alien122 = new Alien(time: 1.0, level: 2);
-                        Alien alien123 = new Alien(time: 4.0, level: 4);
+                        Alien alien122 = new Alien(time: 1.0, path: 2);
+                        Alien alien123 = new Alien(time: 4.0, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup81 = new PowerUp(time: 4.6, lifeTime: 0.15f, position: new Vector2(250f, 100f), type: PowerUpType.ConcussionBlastSmall);
@@ -1403,10 +1403,10 @@ namespace Aimeroids2010
                     case 20:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
-                        Alien alien124 = new Alien(time: 0.4, level: 1);
-                        Alien alien125 = new Alien(time: 2.0, level: 3);
-                        Alien alien126 = new Alien(time: 7.0, level: 2);
-                        Alien alien127 = new Alien(time: 15.0, level: 4);
+                        Alien alien124 = new Alien(time: 0.4, path: 1);
+                        Alien alien125 = new Alien(time: 2.0, path: 3);
+                        Alien alien126 = new Alien(time: 7.0, path: 2);
+                        Alien alien127 = new Alien(time: 15.0, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup83 = new PowerUp(time: 0.6, lifeTime: 0.45f, position: new Vector2(350f, 500f), type: PowerUpType.ExtraLife);
@@ -1424,9 +1424,9 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Small);
-                        Alien alien128 = new Alien(time: 0.2, level: 4);
-                        Alien alien129 = new Alien(time: 7.4, level: 3);
-                        Alien alien130 = new Alien(time: 13.4, level: 1);
+                        Alien alien128 = new Alien(time: 0.2, path: 4);
+                        Alien alien129 = new Alien(time: 7.4, path: 3);
+                        Alien alien130 = new Alien(time: 13.4, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup86 = new PowerUp(time: 1.6, lifeTime: 0.25f, position: new Vector2(200f, 400f), type: PowerUpType.ExtraFastShot);
@@ -1446,8 +1446,8 @@ namespace Aimeroids2010
                     case 22:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 1, boulderType: BoulderType.Medium);
-                        Alien alien131 = new Alien(time: 6.2, level: 1);
-                        Alien alien132 = new Alien(time: 15.4, level: 2);
+                        Alien alien131 = new Alien(time: 6.2, path: 1);
+                        Alien alien132 = new Alien(time: 15.4, path: 2);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup92 = new PowerUp(time: 6.6, lifeTime: 0.65f, position: new Vector2(1050f, 200f), type: PowerUpType.ConcussionBlastLarge);
@@ -1463,9 +1463,9 @@ namespace Aimeroids2010
                     case 23:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Medium);
-                        Alien alien133 = new Alien(time: 0.2, level: 4);
-                        Alien alien134 = new Alien(time: 15.4, level: 2);
-                        Alien alien135 = new Alien(time: 15.4, level: 3);
+                        Alien alien133 = new Alien(time: 0.2, path: 4);
+                        Alien alien134 = new Alien(time: 15.4, path: 2);
+                        Alien alien135 = new Alien(time: 15.4, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup94 = new PowerUp(time: 2.6, lifeTime: 0.65f, position: new Vector2(250f, 400f), type: PowerUpType.ConcussionBlastLarge);
@@ -1480,12 +1480,12 @@ namespace Aimeroids2010
 
                     case 24:
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Large);
-                        Alien alien136 = new Alien(time: 0.2, level: 1);
-                        Alien alien137 = new Alien(time: 1.2, level: 1);
-                        Alien alien138 = new Alien(time: 2.2, level: 1);
-                        Alien alien139 = new Alien(time: 3.2, level: 1);
-                        Alien alien140 = new Alien(time: 4.2, level: 1);
-                        Alien alien141 = new Alien(time: 5.2, level: 2);
+                        Alien alien136 = new Alien(time: 0.2, path: 1);
+                        Alien alien137 = new Alien(time: 1.2, path: 1);
+                        Alien alien138 = new Alien(time: 2.2, path: 1);
+                        Alien alien139 = new Alien(time: 3.2, path: 1);
+                        Alien alien140 = new Alien(time: 4.2, path: 1);
+                        Alien alien141 = new Alien(time: 5.2, path: 2);
                         if (!Data.playRetro)
                         {
                             // Set 06 is used here and again on stage 32 of Hard, so this cycle
@@ -1538,8 +1538,8 @@ namespace Aimeroids2010
                     case 28:
                         Boulder.AddBoulders(delay: 0.0, howMany: 7, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 3, boulderType: BoulderType.Small);
-                        Alien alien142 = new Alien(time: 0.2, level: 2);
-                        Alien alien143 = new Alien(time: 0.2, level: 4);
+                        Alien alien142 = new Alien(time: 0.2, path: 2);
+                        Alien alien143 = new Alien(time: 0.2, path: 4);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup96 = new PowerUp(time: 2.6, lifeTime: 0.65f, position: new Vector2(250f, 360f), type: PowerUpType.ConcussionBlastLarge);
@@ -1555,8 +1555,8 @@ namespace Aimeroids2010
                     case 29:
                         Boulder.AddBoulders(delay: 0.0, howMany: 4, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 9, boulderType: BoulderType.Medium);
-                        Alien alien144 = new Alien(time: 7.2, level: 1);
-                        Alien alien145 = new Alien(time: 13.2, level: 3);
+                        Alien alien144 = new Alien(time: 7.2, path: 1);
+                        Alien alien145 = new Alien(time: 13.2, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup98 = new PowerUp(time: 0.6, lifeTime: 0.85f, position: new Vector2(250f, 560f), type: PowerUpType.ConcussionBlastSmall);
@@ -1588,11 +1588,11 @@ namespace Aimeroids2010
 
                     case 31:
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Blue);
-                        Alien alien146 = new Alien(time: 3.2, level: 2);
-                        Alien alien147 = new Alien(time: 4.2, level: 2);
-                        Alien alien148 = new Alien(time: 5.2, level: 2);
-                        Alien alien149 = new Alien(time: 6.2, level: 3);
-                        Alien alien150 = new Alien(time: 7.2, level: 3);
+                        Alien alien146 = new Alien(time: 3.2, path: 2);
+                        Alien alien147 = new Alien(time: 4.2, path: 2);
+                        Alien alien148 = new Alien(time: 5.2, path: 2);
+                        Alien alien149 = new Alien(time: 6.2, path: 3);
+                        Alien alien150 = new Alien(time: 7.2, path: 3);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup103 = new PowerUp(time: 0.6, lifeTime: 0.1f, position: new Vector2(350f, 360f), type: PowerUpType.ConcussionBlastLarge);
@@ -1609,9 +1609,9 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 2, boulderType: BoulderType.Blue);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Medium);
-                        Alien alien151 = new Alien(time: 10.2, level: 2);
-                        Alien alien152 = new Alien(time: 18.2, level: 4);
-                        Alien alien153 = new Alien(time: 14.2, level: 1);
+                        Alien alien151 = new Alien(time: 10.2, path: 2);
+                        Alien alien152 = new Alien(time: 18.2, path: 4);
+                        Alien alien153 = new Alien(time: 14.2, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup105 = new PowerUp(time: 10.6, lifeTime: 0.4f, position: new Vector2(750f, 560f), type: PowerUpType.ConcussionBlastLarge);
@@ -1631,11 +1631,11 @@ namespace Aimeroids2010
                         Boulder.AddBoulders(delay: 0.0, howMany: 7, boulderType: BoulderType.Large);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Medium);
                         Boulder.AddBoulders(delay: 0.0, howMany: 6, boulderType: BoulderType.Small);
-                        Alien alien154 = new Alien(time: 0.2, level: 1);
-                        Alien alien155 = new Alien(time: 4.2, level: 2);
-                        Alien alien156 = new Alien(time: 8.2, level: 3);
-                        Alien alien157 = new Alien(time: 13.2, level: 4);
-                        Alien alien158 = new Alien(time: 20.2, level: 1);
+                        Alien alien154 = new Alien(time: 0.2, path: 1);
+                        Alien alien155 = new Alien(time: 4.2, path: 2);
+                        Alien alien156 = new Alien(time: 8.2, path: 3);
+                        Alien alien157 = new Alien(time: 13.2, path: 4);
+                        Alien alien158 = new Alien(time: 20.2, path: 1);
                         if (!Data.playRetro)
                         {
                             PowerUp powerup109 = new PowerUp(time: 1.6, lifeTime: 0.4f, position: new Vector2(250f, 600f), type: PowerUpType.ConcussionBlastLarge);

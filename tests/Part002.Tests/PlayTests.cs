@@ -132,13 +132,13 @@ namespace Aimeroids2010.Tests
 				Data.player.IsInvulnerable = false;
 				Data.player.Sprite.position = Vector2.Zero;
 				lives = Data.player.Lives;
-				new Alien(time: 100.0, level: 1);
+				new Alien(time: 100.0, path: 1);
 			});
 			host.Frames(3);
 			Assert.Equal(lives, Data.player.Lives);
 
 			double interval = Data.alienBulletReductionInterval;
-			host.Do(() => { Data.alienBulletReductionInterval = 0.01; new Alien(time: 0.0, level: 1); });
+			host.Do(() => { Data.alienBulletReductionInterval = 0.01; new Alien(time: 0.0, path: 1); });
 			bool fired = host.FramesUntil(() => Actor.ActorList.Any(actor => actor is AlienBullet), 3);
 			host.Do(() => Data.alienBulletReductionInterval = interval);
 			Assert.True(fired);
