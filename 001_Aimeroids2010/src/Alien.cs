@@ -237,8 +237,6 @@ namespace Aimeroids2010
         {
             int randomBulletFire = 0;
 
-            Random fireRandom;
-
             // Returns without resetting, so the interval keeps counting down until it reaches
             // zero.
             if (!(alienBulletInterval <= 0) )
@@ -250,22 +248,21 @@ namespace Aimeroids2010
             {
                 // Next upper bounds are exclusive, so the odds of a shot are 1 in 15 on Easy, 1 in
                 // 8 on Medium and 1 in 4 on Hard.
-                fireRandom = alienRandom;
 
 
                 if (Game1.difficulty == Difficulty.Easy)
                 {
-                    randomBulletFire = fireRandom.Next(1, 16);
+                    randomBulletFire = alienRandom.Next(1, 16);
                 }
 
                 if (Game1.difficulty == Difficulty.Medium)
                 {
-                    randomBulletFire = fireRandom.Next(1, 9);
+                    randomBulletFire = alienRandom.Next(1, 9);
                 }
                 //the hardest is still doable but they bullets come pretty fast
                 if (Game1.difficulty == Difficulty.Hard)
                 {
-                    randomBulletFire = fireRandom.Next(1, 5);
+                    randomBulletFire = alienRandom.Next(1, 5);
                 }
 
                 if (randomBulletFire == 1)

@@ -171,28 +171,23 @@ namespace Aimeroids2010
             // speed.
             BoulderType newType = new BoulderType();
 
-            Color color = new Color();
-            
             for (int i = 0; i < numberOfNewBoulders; i++)
             {
                 if (parentType == BoulderType.Large)
                 {
                     newType = BoulderType.Medium;
                     speed = GetRandomVelocity(.7f);
-                    color = Data.colorMedium;
 
                 }
                 else if (parentType == BoulderType.Medium)
                 {
                     newType = BoulderType.Small;
                     speed = GetRandomVelocity(1.2f);
-                    color = Data.colorSmall;
                 }
                 else if (parentType == BoulderType.Blue)
                 {
                     newType = BoulderType.BlueSmall;
                     speed = GetRandomVelocity(.7f);
-                    color = Data.colorBlueSmall;
                 }
                 float rotation = MathHelper.ToRadians(random.Next(0, 360));
                 Boulder b = new Boulder(parentPosition, rotation, newType, speed);

@@ -190,7 +190,6 @@ namespace Aimeroids2010
         public void CheckAlienFire()
         {
             double numberGenerated = 0;
-            Random randomGen;
             if (alienBulletInterval <= 0)
             {
                 // This lets the alien fire unless the player is both invulnerable and dead.
@@ -198,18 +197,17 @@ namespace Aimeroids2010
                 {
                     // All aliens share one generator, so aliens that check in the same tick
                     // still get rolls of their own.
-                    randomGen = alienRandom;
                     if (Game1.difficulty == Difficulty.Easy)
                     {
-                        numberGenerated = randomGen.Next(1, 16);
+                        numberGenerated = alienRandom.Next(1, 16);
                     }
                     if (Game1.difficulty == Difficulty.Medium)
                     {
-                        numberGenerated = randomGen.Next(1, 9);
+                        numberGenerated = alienRandom.Next(1, 9);
                     }
                     if (Game1.difficulty == Difficulty.Hard)
                     {
-                        numberGenerated = randomGen.Next(1, 5);
+                        numberGenerated = alienRandom.Next(1, 5);
                     }
 
                     // If difficulty matches none of the three levels, the number stays 0 and no

@@ -256,9 +256,6 @@ namespace Aimeroids2010
         {
             Vector2 speed = Vector2.Zero;
             BoulderType boulderType = new BoulderType();
-            // boulderColor is set for each type but never passed on; the child's tint comes from
-            // GetBoulderType.
-            Color boulderColor = new Color();
 
             for (int i = 0; i < numberOfNewBoulders; i++)
             {
@@ -267,19 +264,16 @@ namespace Aimeroids2010
                 {
                     boulderType = BoulderType.Medium;
                     speed = GetRandomVelocity(.7f);
-                    boulderColor = Data.colorMedium;
                 }
                 else if (parentType == BoulderType.Medium)
                 {
                     boulderType = BoulderType.Small;
                     speed = GetRandomVelocity(1.2f);
-                    boulderColor = Data.colorSmall;
                 }
                 else if (parentType == BoulderType.Blue)
                 {
                     boulderType = BoulderType.BlueSmall;
                     speed = GetRandomVelocity(.7f);
-                    boulderColor = Data.colorBlueSmall;
                 }
                 float rotation = MathHelper.ToRadians(random.Next(0, 360));
 

@@ -206,9 +206,9 @@ namespace Aimeroids2010
 
         private void confirmwarning(IAsyncResult result)
         {
-            // The message box result is collected only to finish the async call. The chosen button
-            // is ignored.
-            int? result2 = Guide.EndShowMessageBox(result);
+            // The message box is ended only to finish the async call. The chosen button is
+            // ignored.
+            Guide.EndShowMessageBox(result);
         }
 
         /// <summary>
